@@ -25,6 +25,7 @@ public class camera : MonoBehaviour
 		if (Input.GetKey(KeyCode.Space))
 		{
 			m_CameraTexture = new WebCamTexture(WebCamTexture.devices[0].name);
+			m_CameraTexture.Play();
 		}
 	}
 }
