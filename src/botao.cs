@@ -9,6 +9,7 @@ using System.Collections;
 public class botao : MonoBehaviour
 {
 	public bool mus;
+	public int vez;
 	public GameObject[] obj;
 	public GameObject cam;
 	public AudioClip aud;
@@ -103,30 +104,31 @@ public class botao : MonoBehaviour
 			obj[i].active = true;
 		}
 		mus = true;
+		int v = ++vez;
 		audioP = cam.GetComponent<AudioSource>();
 		audioP.clip = aud;
-		while (mus)
+		while (mus && v == vez)
 		{
 			audioP.Play();
 			Handheld.Vibrate();
 			yield return new WaitForSeconds(2);
 			// mus is checked only when each wait ends, so a release stops the cycle after the
 			// current gap.
-			if (!mus)
+			if (!mus || v != vez)
 			{
 				break;
 			}
 			audioP.Play();
 			Handheld.Vibrate();
 			yield return new WaitForSeconds(1);
-			if (!mus)
+			if (!mus || v != vez)
 			{
 				break;
 			}
 			audioP.Play();
 			Handheld.Vibrate();
 			yield return new WaitForSeconds(1);
-			if (!mus)
+			if (!mus || v != vez)
 			{
 				break;
 			}

@@ -7,7 +7,7 @@ public class camera : MonoBehaviour
 	public void Start()
 	{
 		// Uses the first camera found and asks for 1280x720 at 100 fps.
-		m_CameraTexture = new WebCamTexture(WebCamTexture.devices[0].name,1280,720,100);
+		if (WebCamTexture.devices.Length > 0) m_CameraTexture = new WebCamTexture(WebCamTexture.devices[0].name,1280,720,100);
 		if (m_CameraTexture != null)
 		{
 			m_CameraTexture.Play();
@@ -22,8 +22,9 @@ public class camera : MonoBehaviour
 			(GetComponent(typeof(UnityEngine.UI.RawImage)) as UnityEngine.UI.RawImage).texture = m_CameraTexture;
 			(GetComponent(typeof(UnityEngine.UI.RawImage)) as UnityEngine.UI.RawImage).SetNativeSize();
 		}
-		if (Input.GetKey(KeyCode.Space))
+		if (Input.GetKeyDown(KeyCode.Space) && m_CameraTexture != null)
 		{
+			m_CameraTexture.Stop();
 			m_CameraTexture = new WebCamTexture(WebCamTexture.devices[0].name);
 			m_CameraTexture.Play();
 		}

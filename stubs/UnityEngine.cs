@@ -13,7 +13,6 @@ namespace UnityEngine
 		{
 			var clone = new GameObject(original.name + "(Clone)");
 			clone.transform.position = position;
-			clone.transform.rotation = rotation;
 			return clone;
 		}
 	}
@@ -97,6 +96,7 @@ namespace UnityEngine
 		public int fps;
 		public WebCamTexture(string deviceName, int requestedWidth = 640, int requestedHeight = 480, int requestedFPS = 30)
 			=> (name, width, height, fps) = (deviceName, requestedWidth, requestedHeight, requestedFPS);
+		public void Stop() => MonoBehaviour.print(name + " stops");
 		public void Play() => MonoBehaviour.print(name + " plays at " + width + "x" + height + ", " + fps + " fps");
 	}
 	public enum SystemLanguage
@@ -106,7 +106,7 @@ namespace UnityEngine
 	public static class Application
 	{
 		public static SystemLanguage systemLanguage => Enum.TryParse(CultureInfo.CurrentUICulture.EnglishName.Split(' ')[0], out SystemLanguage language) ? language : SystemLanguage.Unknown;
-		public static void CaptureScreenshot(string filename) => File.WriteAllBytes(new Uri(filename).LocalPath, BigGustave.PngBuilder.Create(Screen.width, Screen.height, false).Save());
+		public static void CaptureScreenshot(string filename) => File.WriteAllBytes(filename, BigGustave.PngBuilder.Create(Screen.width, Screen.height, false).Save());
 	}
 	public static class Screen
 	{
@@ -131,7 +131,7 @@ namespace UnityEngine
 		public static List<KeyCode> keys = new List<KeyCode>();
 		public static int touchCount => touches.Count;
 		public static Touch GetTouch(int index) => touches[index];
-		public static bool GetKey(KeyCode key) => keys.Contains(key);
+		public static bool GetKeyDown(KeyCode key) => keys.Contains(key);
 	}
 	public struct Ray
 	{
