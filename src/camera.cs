@@ -19,8 +19,8 @@ public class camera : MonoBehaviour
 		// size.
 		if (m_CameraTexture != null)
 		{
-			(GetComponent(typeof(UnityEngine.UI.RawImage)) as UnityEngine.UI.RawImage).texture = m_CameraTexture;
-			(GetComponent(typeof(UnityEngine.UI.RawImage)) as UnityEngine.UI.RawImage).SetNativeSize();
+			GetComponent<UnityEngine.UI.RawImage>().texture = m_CameraTexture;
+			GetComponent<UnityEngine.UI.RawImage>().SetNativeSize();
 		}
 		if (Input.GetKeyDown(KeyCode.Space) && m_CameraTexture != null)
 		{

@@ -41,7 +41,6 @@ namespace UnityEngine
 		public GameObject gameObject;
 		public Transform transform => gameObject.transform;
 		public T GetComponent<T>() where T : Component => gameObject.GetComponent<T>();
-		public Component GetComponent(Type type) => gameObject.components.Find(type.IsInstanceOfType);
 	}
 	public class MonoBehaviour : Component
 	{
