@@ -95,9 +95,8 @@ public class botao : MonoBehaviour
 	/// </summary>
 	public IEnumerator OnMouseDown()
 	{
-		float t = 1.27f;
 		Vector3 pos = transform.position;
-		pos.y = t;
+		pos.y = 1.27f;
 		transform.position = pos;
 		for (int i = 0; i < obj.Length; i++)
 		{
@@ -137,7 +136,6 @@ public class botao : MonoBehaviour
 			yield return new WaitForSeconds(2);
 			yield return null;
 		}
-		yield break;
 	}
 	/// <summary>
 	/// Releasing ends the press loop and puts the button back at y 1.5.
@@ -145,12 +143,10 @@ public class botao : MonoBehaviour
 	public void OnMouseUp()
 	{
 		mus = false;
-		int i;
-		float t = 1.5f;
 		Vector3 pos = transform.position;
-		pos.y = t;
+		pos.y = 1.5f;
 		transform.position = pos;
-		for (i = 0; i < obj.Length; i++)
+		for (int i = 0; i < obj.Length; i++)
 		{
 			obj[i].active = false;
 		}
